@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace I_9124_Demo_3
+{
+    static class Program
+    {
+        [MTAThread]
+        static void Main()
+        {
+            // Blocks on the message loop until Form1 closes, then the process exits.
+            Application.Run(new Form1());
+        }
+    }
+}
