@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using I_9124_Demo_5;
 
 namespace I_9124_Demo_4
 {

@@ -5,6 +5,7 @@ using I9124_DotNET;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Collections.Generic;
+using I_9124_Demo_4;
 
 namespace I_9124_Demo_5
 {
