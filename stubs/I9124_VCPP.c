@@ -145,6 +145,20 @@ static uint32_t Busy(int *Flag, uint32_t Code)
     return 0;
 }
 
+/* Copies a list of devices into the caller's parallel arrays and sets their count. */
+static void CopyDevices(const Device *List, uint16_t Count, uint16_t *Total, uint8_t *MacIds, uint8_t *Types, uint16_t *InputLens, uint16_t *OutputLens)
+{
+    int i;
+    for (i = 0; i < Count; i++)
+    {
+        MacIds[i] = List[i].MacId;
+        Types[i] = List[i].Type;
+        InputLens[i] = List[i].InputLen;
+        OutputLens[i] = List[i].OutputLen;
+    }
+    *Total = Count;
+}
+
 uint32_t I9124_TotalI9124Module(uint8_t *TotalModules, uint8_t *SlotNoList)
 {
     *TotalModules = (uint8_t)ReadSlots(SlotNoList);
@@ -218,19 +232,11 @@ uint32_t I9124_IsSearchOK(uint8_t cSlot)
 uint32_t I9124_GetSearchedDevices(uint8_t cSlot, uint16_t *TotalDevices, uint8_t *DesMACID, uint8_t *Type, uint16_t *DeviceInputLen, uint16_t *DeviceOutputLen)
 {
     Card *c = ActiveCard(cSlot);
-    int i;
     if (c == NULL)
     {
         return 1000;
     }
-    for (i = 0; i < c->BusCount; i++)
-    {
-        DesMACID[i] = c->Bus[i].MacId;
-        Type[i] = c->Bus[i].Type;
-        DeviceInputLen[i] = c->Bus[i].InputLen;
-        DeviceOutputLen[i] = c->Bus[i].OutputLen;
-    }
-    *TotalDevices = c->BusCount;
+    CopyDevices(c->Bus, c->BusCount, TotalDevices, DesMACID, Type, DeviceInputLen, DeviceOutputLen);
     return 0;
 }
 
@@ -285,15 +291,11 @@ uint32_t I9124_GetScanList(uint8_t cSlot, uint16_t *TotalDevices, uint8_t *DesMA
     {
         return 1000;
     }
+    CopyDevices(c->ScanList, c->ScanCount, TotalDevices, DesMACIDList, ConnectionTypeList, InputDataLenList, OutputDataLenList);
     for (i = 0; i < c->ScanCount; i++)
     {
-        DesMACIDList[i] = c->ScanList[i].MacId;
-        ConnectionTypeList[i] = c->ScanList[i].Type;
-        InputDataLenList[i] = c->ScanList[i].InputLen;
-        OutputDataLenList[i] = c->ScanList[i].OutputLen;
         EPR_List[i] = 2500;
     }
-    *TotalDevices = c->ScanCount;
     return 0;
 }
 
