@@ -6,6 +6,7 @@
  * I9124_SLOTS    the slot numbers of the cards, comma-separated, e.g. "1,3" (unset: no card)
  * I9124_DEVICES  the slave devices on the bus, comma-separated MACID:Type:InputLen:OutputLen,
  *                Type 1 Poll, 2 Strobe, 3 COS, 4 Cyclic, e.g. "3:1:2:2,9:2:1:0"
+ * I9124_MASTER_MACID  the master's own MAC ID, 0 to 63 (unset: 0)
  *
  * Built with: gcc -shared -fPIC -o libI9124_VCPP.dll.so I9124_VCPP.c
  */
@@ -20,7 +21,6 @@
 #define DLL_VERSION 0x0100
 #define FIRMWARE_VERSION 0x0102
 #define BAUD_RATE 1 /* 250 Kbps */
-#define MASTER_MACID 0
 
 typedef struct
 {
@@ -91,6 +91,13 @@ static void ReadBus(Card *c)
         d->InputLen = (uint16_t)f[2];
         d->OutputLen = (uint16_t)f[3];
     }
+}
+
+/* The master's MAC ID, from I9124_MASTER_MACID. */
+static uint8_t MasterMacId(void)
+{
+    const char *p = getenv("I9124_MASTER_MACID");
+    return p == NULL ? 0 : (uint8_t)strtoul(p, NULL, 10);
 }
 
 /* The active card in that slot, or NULL. */
@@ -209,7 +216,7 @@ uint32_t I9124_GetBaudRate(uint8_t cSlot)
 
 uint32_t I9124_GetMasterMACID(uint8_t cSlot)
 {
-    return ActiveCard(cSlot) == NULL ? 1000 : MASTER_MACID;
+    return ActiveCard(cSlot) == NULL ? 1000 : MasterMacId();
 }
 
 uint32_t I9124_SearchAllDevices(uint8_t cSlot)
@@ -251,7 +258,7 @@ uint32_t I9124_AddDevice(uint8_t cSlot, uint8_t DesMACID, uint16_t Explicit_EPR)
     {
         return 1050;
     }
-    if (DesMACID == MASTER_MACID)
+    if (DesMACID == MasterMacId())
     {
         return 1053;
     }

@@ -84,15 +84,18 @@ namespace I9124Demo.Tests
         [Fact]
         public void Step1_ActivateBoard_ShowsMasterStatusBaudRateAndId()
         {
+            // A master with a non-zero MAC ID: the driver answers the ID itself.
+            Environment.SetEnvironmentVariable("I9124_MASTER_MACID", "10");
             using (Form1 form = Open("3", ""))
             {
                 Assert.Empty(Press(form, "pbActivateBoard"));
                 Assert.Equal("OK", Find<TextBox>(form, "tbActivateResult").Text);
                 Assert.Equal("Master Status: OK", Find<Label>(form, "lbMasterStatus").Text);
                 Assert.Equal("Baud Rate: 250 Kbps", Find<Label>(form, "lbBaudRate").Text);
-                Assert.Equal("Master ID: 0x0", Find<Label>(form, "lbMasterID").Text);
+                Assert.Equal("Master ID: 0xA", Find<Label>(form, "lbMasterID").Text);
                 Assert.False(Find<Button>(form, "pbActivateBoard").Enabled);
             }
+            Environment.SetEnvironmentVariable("I9124_MASTER_MACID", null);
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace I_9124_Demo_5
 
         /// <summary>
         /// Holds the result of the most recent SDK call and is overwritten by every handler. For
-        /// the firmware and baud-rate calls it carries data rather than an error code.
+        /// the firmware, baud-rate and master MAC ID calls it carries data rather than an error code.
         /// </summary>
         public uint Ret;
         public byte SlotNo;
@@ -952,7 +952,8 @@ namespace I_9124_Demo_5
 
             //Get Master MAC ID
             Ret = I9124SDK.I9124_GetMasterMACID(SlotNo);
-            if (Ret != 0)
+            // Ret carries the ID itself, 0 to 63; anything above is an error code.
+            if (Ret > 63)
             {
                 MessageBox.Show(GetErrMSG.GetErrorMessage(Ret), "Error GetMasterMACID");
                 lbMasterID.Text += Ret;
