@@ -821,8 +821,7 @@ namespace I_9124_Demo_5
 
         private void GetDllVersion()
         {
-            uint uintDllVersion = 0;
-            uintDllVersion = I9124SDK.I9124_GetDLLVersion();
+            uint uintDllVersion = I9124SDK.I9124_GetDLLVersion();
             // Picks the split by hex width. Two digits or fewer are split by nibble, so 0x21 shows
             // "2.1". Wider values are split at the low byte, so 0x0105 shows "1.5" and 0x1A0C
             // shows "1A.C".
@@ -1119,10 +1118,9 @@ namespace I_9124_Demo_5
                 return;
             }
             string ScanListIndex = lsbScanList.SelectedItem.ToString();
-            char ch = ',';
             // Rows built by pbSearchAllDevice_Click always split into exactly four comma-separated
             // fields. The type text must match SwitchConnectionType after Trim.
-            string[] slave = ScanListIndex.Split(ch);
+            string[] slave = ScanListIndex.Split(',');
             if (slave.Length >= 4)
             {
                 ID = slave[0].Trim();
@@ -1249,8 +1247,7 @@ namespace I_9124_Demo_5
                 return false;
             }
             string ScanListIndex = lsbConfigureList.SelectedItem.ToString();
-            char ch = ',';
-            string[] slave = ScanListIndex.Split(ch);
+            string[] slave = ScanListIndex.Split(',');
             if (slave.Length >= 4)
             {
                 DesMACID = System.Convert.ToByte(slave[0].Trim());
@@ -1332,12 +1329,10 @@ namespace I_9124_Demo_5
             // Must equal the value CheckDataFormat returns for valid text. 0x10 and 0x11 have
             // meaning only between these two methods.
             UInt16 CorrectDataFormat = 0x10;
-            UInt16 DataFormatRetVal = 0;
 
             //Get Data Input on textBox and check it is valid or not.
             string InputData = tbWriteIOData.Text;
-            DataFormatRetVal = CheckDataFormat(InputData);
-            if (DataFormatRetVal != CorrectDataFormat)
+            if (CheckDataFormat(InputData) != CorrectDataFormat)
             {
                 return false;
             }
@@ -1433,13 +1428,11 @@ namespace I_9124_Demo_5
                 if (s.Length > 2)
                 {
                     MessageBox.Show("Please enter valid hex format.\nEx: 0x00,0x01;", "Notice");
-                    Str = "";
-                    return Str;
+                    return "";
                 }
 
             }
-            string mystr = string.Join("", TmpStr);
-            return mystr;
+            return string.Join("", TmpStr);
         }
 
         private bool HexStr2ByteArr(string Str, ref byte[] Arr, ref ushort ArrLen)
