@@ -1117,10 +1117,10 @@ namespace I_9124_Demo_5
                 MessageBox.Show("Please select a valid item.in Scan List", "warning");
                 return;
             }
-            string ScanListIndex = lsbScanList.SelectedItem.ToString();
+            string SelectedRow = lsbScanList.SelectedItem.ToString();
             // Rows built by pbSearchAllDevice_Click always split into exactly four comma-separated
             // fields. The type text must match SwitchConnectionType after Trim.
-            string[] slave = ScanListIndex.Split(',');
+            string[] slave = SelectedRow.Split(',');
             if (slave.Length >= 4)
             {
                 ID = slave[0].Trim();
@@ -1246,8 +1246,8 @@ namespace I_9124_Demo_5
                 MessageBox.Show("Please select a valid item.in Configure List", "warning");
                 return false;
             }
-            string ScanListIndex = lsbConfigureList.SelectedItem.ToString();
-            string[] slave = ScanListIndex.Split(',');
+            string SelectedRow = lsbConfigureList.SelectedItem.ToString();
+            string[] slave = SelectedRow.Split(',');
             if (slave.Length >= 4)
             {
                 DesMACID = System.Convert.ToByte(slave[0].Trim());
