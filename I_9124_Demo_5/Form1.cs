@@ -970,14 +970,14 @@ namespace I_9124_Demo_5
             byte[] cScanIOType = new byte[330];
             UInt16[] nScanInputLength = new UInt16[330];
             UInt16[] nScanOutputLength = new UInt16[330];
-            //connection_status
-            UInt16[] nConnectionStatus = new UInt16[330];
+            //EPR (expected packet rate) of each connection
+            UInt16[] nScanEPR = new UInt16[330];
             //ScanList
             lsbConfigureList.Items.Clear();
 
             // The SDK fills the 330-entry arrays and sets nScanDeviceNo. Only the first
             // nScanDeviceNo entries are read.
-            Ret = I9124SDK.I9124_GetScanList(SlotNo, ref nScanDeviceNo, cScanMACID, cScanIOType, nScanInputLength, nScanOutputLength, nConnectionStatus);
+            Ret = I9124SDK.I9124_GetScanList(SlotNo, ref nScanDeviceNo, cScanMACID, cScanIOType, nScanInputLength, nScanOutputLength, nScanEPR);
             if (Ret != 0)
             {
                 MessageBox.Show(GetErrMSG.GetErrorMessage(Ret), "Error GetScanList");
